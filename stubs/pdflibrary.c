@@ -8,7 +8,7 @@
 #include <string.h>
 #include <unistd.h>
 
-#define CALL(Name, Rule, ...) int DebenuPDFLibrary##Name(int InstanceID, __VA_ARGS__) { return get(InstanceID) != NULL && (Rule); }
+#define CALL(Name, Rule, ...) int DebenuPDFLibrary##Name(int InstanceID, __VA_ARGS__) { Instance *instance = get(InstanceID); return instance != NULL && (Rule); }
 
 typedef struct { char *tempPath; char *xfa; } Instance;
 typedef struct { int length, size; char data[]; } Buffer;
@@ -90,10 +90,11 @@ int DebenuPDFLibrarySetTempPath(int InstanceID, const char *NewPath)
 int DebenuPDFLibraryTestTempPath(int InstanceID)
 {
     Instance *instance = get(InstanceID);
-    const char *folder = instance == NULL ? NULL : instance->tempPath != NULL ? instance->tempPath : getenv("TMPDIR");
+    const char *folder;
     char name[4096];
     int file;
     if (instance == NULL) return 0;
+    folder = instance->tempPath != NULL ? instance->tempPath : getenv("TMPDIR");
     snprintf(name, sizeof name, "%s/pdfXXXXXX", filled(folder) ? folder : "/tmp");
     file = mkstemp(name);
     if (file < 0) return 0;
@@ -163,11 +164,11 @@ CALL(SetTableRowHeight, TableID >= 1 && range(FirstRow, LastRow) && NewHeight > 
 CALL(SetTableThinBorders, TableID >= 1 && ThinBorders >= 0 && rgb(Red, Green, Blue), int TableID, int ThinBorders, double Red, double Green, double Blue)
 CALL(SetTableThinBordersCMYK, TableID >= 1 && ThinBorders >= 0 && cmyk(C, M, Y, K), int TableID, int ThinBorders, double C, double M, double Y, double K)
 
-CALL(SetXFAFormFieldAccess, field(get(InstanceID), XFAFieldName), const char *XFAFieldName, int NewAccess)
-CALL(SetXFAFormFieldBorderColor, field(get(InstanceID), XFAFieldName) && rgb(Red, Green, Blue), const char *XFAFieldName, double Red, double Green, double Blue)
-CALL(SetXFAFormFieldBorderPresence, field(get(InstanceID), XFAFieldName), const char *XFAFieldName, int NewPresence)
-CALL(SetXFAFormFieldBorderWidth, field(get(InstanceID), XFAFieldName) && BorderWidth > 0, const char *XFAFieldName, double BorderWidth)
-CALL(SetXFAFormFieldValue, field(get(InstanceID), XFAFieldName), const char *XFAFieldName, const char *NewValue)
+CALL(SetXFAFormFieldAccess, field(instance, XFAFieldName), const char *XFAFieldName, int NewAccess)
+CALL(SetXFAFormFieldBorderColor, field(instance, XFAFieldName) && rgb(Red, Green, Blue), const char *XFAFieldName, double Red, double Green, double Blue)
+CALL(SetXFAFormFieldBorderPresence, field(instance, XFAFieldName), const char *XFAFieldName, int NewPresence)
+CALL(SetXFAFormFieldBorderWidth, field(instance, XFAFieldName) && BorderWidth > 0, const char *XFAFieldName, double BorderWidth)
+CALL(SetXFAFormFieldValue, field(instance, XFAFieldName), const char *XFAFieldName, const char *NewValue)
 
 CALL(UpdateAndFlattenFormField, Index >= 1, int Index)
 CALL(UpdateAppearanceStream, Index >= 1, int Index)
