@@ -430,12 +430,12 @@ namespace dradeno.DebenuPDFLibraryDLL1212
             int result = 0;
             if (this.dll != null)
             {
-                GCHandle gCHandle = GCHandle.Alloc(Source, GCHandleType.Pinned);
+                GCHandle handle = GCHandle.Alloc(Source, GCHandleType.Pinned);
                 IntPtr buffer = this.dll.DebenuPDFLibraryCreateBuffer(this.instanceID, Source.Length);
-                this.dll.DebenuPDFLibraryAddToBuffer(this.instanceID, buffer, gCHandle.AddrOfPinnedObject(), Source.Length);
+                this.dll.DebenuPDFLibraryAddToBuffer(this.instanceID, buffer, handle.AddrOfPinnedObject(), Source.Length);
                 result = this.dll.DebenuPDFLibrarySetXFAFromString(this.instanceID, buffer, Options);
                 this.dll.DebenuPDFLibraryReleaseBuffer(this.instanceID, buffer);
-                gCHandle.Free();
+                handle.Free();
             }
             return result;
         }
@@ -495,12 +495,12 @@ namespace dradeno.DebenuPDFLibraryDLL1212
             int result = 0;
             if (this.dll != null)
             {
-                GCHandle gCHandle = GCHandle.Alloc(NewValue, GCHandleType.Pinned);
+                GCHandle handle = GCHandle.Alloc(NewValue, GCHandleType.Pinned);
                 IntPtr buffer = this.dll.DebenuPDFLibraryCreateBuffer(this.instanceID, NewValue.Length);
-                this.dll.DebenuPDFLibraryAddToBuffer(this.instanceID, buffer, gCHandle.AddrOfPinnedObject(), NewValue.Length);
+                this.dll.DebenuPDFLibraryAddToBuffer(this.instanceID, buffer, handle.AddrOfPinnedObject(), NewValue.Length);
                 result = this.dll.DebenuPDFLibraryStoreCustomDataFromString(this.instanceID, Key, buffer, Location, Options);
                 this.dll.DebenuPDFLibraryReleaseBuffer(this.instanceID, buffer);
-                gCHandle.Free();
+                handle.Free();
             }
             return result;
         }
