@@ -33,7 +33,8 @@ static int readable(const char *fileName)
 
 static int copy(const char *inputFileName, const char *outputFileName)
 {
-    FILE *in = fopen(inputFileName, "rb"), *out = filled(outputFileName) ? fopen(outputFileName, "wb") : NULL;
+    FILE *in = filled(inputFileName) ? fopen(inputFileName, "rb") : NULL;
+    FILE *out = in != NULL && filled(outputFileName) ? fopen(outputFileName, "wb") : NULL;
     char block[8192];
     size_t n;
     int ok = in != NULL && out != NULL;
@@ -114,10 +115,10 @@ int DebenuPDFLibrarySetXFAFromString(int InstanceID, Buffer *buffer, int Options
 
 CALL(StoreCustomDataFromString, filled(Key) && buffer != NULL && Options >= 0, const char *Key, Buffer *buffer, int Location, int Options)
 CALL(StoreCustomDataFromFile, filled(Key) && readable(FileName) && Options >= 0, const char *Key, const char *FileName, int Location, int Options)
-CALL(SignFile, readable(InputFileName) && readable(PFXFileName) && filled(SignatureFieldName) && copy(InputFileName, OutputFileName),
+CALL(SignFile, readable(PFXFileName) && filled(SignatureFieldName) && copy(InputFileName, OutputFileName),
      const char *InputFileName, const char *OpenPassword, const char *SignatureFieldName, const char *OutputFileName,
      const char *PFXFileName, const char *PFXPassword, const char *Reason, const char *Location, const char *ContactInfo)
-CALL(TransformFile, readable(InputFileName) && Options >= 0 && copy(InputFileName, OutputFileName),
+CALL(TransformFile, Options >= 0 && copy(InputFileName, OutputFileName),
      const char *InputFileName, const char *Password, const char *OutputFileName, int TransformType, int Options)
 
 CALL(SetTempFile, filled(FileName), const char *FileName)
